@@ -6,13 +6,13 @@ public class SonicWaveController : MonoBehaviour
     public float speed;
     static Quaternion rotate;
     
-    public static ControlPlayer player;
+    public static Player_Mouvement player;
     
 
     // Start is called before the first frame update
     void Start()
     {
-        player = FindObjectOfType<ControlPlayer>();
+        player = FindObjectOfType<Player_Mouvement>();
         rotate = transform.rotation;
         rb = GetComponent<Rigidbody2D>();
         // A positive player x scale makes this wave fly toward negative x. The sign is flipped
