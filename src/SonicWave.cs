@@ -6,14 +6,14 @@ public class SonicWave : MonoBehaviour
 
     bool etaSonic;
 
-    Vector2 sonicWave;
+    Vector2 target;
 
     // Start is called before the first frame update
     void Start()
     {
         rb = GetComponent<Rigidbody2D>();
-        sonicWave.x = 5;
-        sonicWave.y = 0;
+        target.x = 5;
+        target.y = 0;
     }
 
     // Update is called once per frame
@@ -40,7 +40,7 @@ public class SonicWave : MonoBehaviour
         {
             rb.simulated = true;
             // The target is a fixed world point (5, 0), not an offset from the player.
-            rb.MovePosition(sonicWave);
+            rb.MovePosition(target);
         }
     }
 }
