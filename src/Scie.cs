@@ -9,13 +9,13 @@ public class Scie : MonoBehaviour
 
     public LevelManager levelManager;
 
-    static Quaternion pos;
+    static Quaternion spin;
 
     // Start is called before the first frame update
     void Start()
     {
         // The field is static, so every saw reads and writes the same value.
-        pos = transform.rotation;
+        spin = transform.rotation;
         rb = GetComponent<Rigidbody2D>();
         levelManager = FindObjectOfType<LevelManager>();
     }
@@ -23,18 +23,18 @@ public class Scie : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        pos = transform.rotation;
+        spin = transform.rotation;
         if (moveRight)
         {
-            pos.z += 0.02f;
-            transform.rotation = pos;
+            spin.z += 0.02f;
+            transform.rotation = spin;
             // Only horizontal velocity is set; vertical velocity is kept so gravity still acts.
             rb.velocity = new Vector2(moveSpeed, rb.velocity.y);
         }
         else
         {
-            pos.z -= 0.02f;
-            transform.rotation = pos;
+            spin.z -= 0.02f;
+            transform.rotation = spin;
             rb.velocity = new Vector2(-moveSpeed, rb.velocity.y);
         }
 
